@@ -82,10 +82,7 @@ namespace NetworkGuidReset.Command
                 stringBuilder.AppendLine(base.Message);
                 foreach (object obj in Data.Keys)
                 {
-                    // Data[obj].ToString() throws NullReferenceException if any entry holds null,
-                    // including a null method name from the constructors, so reading Message would
-                    // itself fail.
-                    stringBuilder.AppendFormat("{0}: {1}", obj.ToString(), Data[obj].ToString());
+                    stringBuilder.AppendFormat("{0}: {1}", obj.ToString(), Data[obj]);
                     stringBuilder.AppendLine();
                 }
                 return stringBuilder.ToString();

@@ -33,6 +33,14 @@ namespace NetworkGuidReset.Command
         }
 
         [Fact]
+        public void ListsNullOperationAsEmpty()
+        {
+            WinError winError = new WinError(5, typeof(WinErrorTests), null);
+            Assert.StartsWith(SystemMessage(5), winError.Message);
+            Assert.EndsWith(Environment.NewLine + "Operation: " + Environment.NewLine, winError.Message);
+        }
+
+        [Fact]
         public void TakesLastWin32Error()
         {
             Assert.Equal(-1, chdir("/no/such/folder"));
