@@ -80,9 +80,9 @@ namespace NetworkGuidReset.Command
             {
                 StringBuilder stringBuilder = new StringBuilder();
                 stringBuilder.AppendLine(base.Message);
-                foreach (object obj in Data.Keys)
+                foreach (object key in Data.Keys)
                 {
-                    stringBuilder.AppendFormat("{0}: {1}", obj.ToString(), Data[obj]);
+                    stringBuilder.AppendFormat("{0}: {1}", key.ToString(), Data[key]);
                     stringBuilder.AppendLine();
                 }
                 return stringBuilder.ToString();
